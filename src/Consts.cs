@@ -189,6 +189,16 @@ namespace ZenteLix {
         }
 
         /// <summary>
+        /// Result formats the web service sends with an order's detail (pozadovanyFormat): Dasta
+        /// gives DASTA and PDF results, Pdf only PDF results, Ocs only DASTA results.
+        /// </summary>
+        public enum TypesOfFileWithResult {
+            Dasta = 1,
+            Pdf = 2,
+            Ocs = 3
+        }
+
+        /// <summary>
         /// Outcome of handing a file or action to another app on the device.
         /// </summary>
         public enum ExternalAppsResults {

@@ -21,7 +21,7 @@ namespace ZenteLix.View
 				// closing.
 				this.Navigation.PopModalAsync();
 
-				if (_settingsParam == Consts.SettingsParams.Format)
+				if (_settingsParam == Consts.SettingsParams.FormatVysledku)
 				{
 					Helpers.Settings.FormatVysledku = e.SelectedValue;
 				} else {

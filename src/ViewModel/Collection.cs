@@ -337,7 +337,7 @@ namespace ZenteLix.ViewModel
 
                 try
                 {
-                    List<Model.SvozAdresa> lstDostupneAdresy = await Task.Run(() => Helpers.App.WSManager.VratDostupneAdresySvozu());
+                    List<Model.SvozAdresa> lstDostupneAdresy = await Task.Run(() => App.WSManager.VratDostupneAdresySvozu());
 
                     this.Model.DostupneAdresy = lstDostupneAdresy;
                 }
@@ -459,11 +459,11 @@ namespace ZenteLix.ViewModel
         {
             if (this.Model.SelectedAdresaId > 0)
             {
-                return Helpers.App.WSManager.ObjednatSvoz(this.Model.SelectedAdresaId, null, null, null, null, null);
+                return App.WSManager.ObjednatSvoz(this.Model.SelectedAdresaId, null, null, null, null, null);
             }
             else
             {
-                return Helpers.App.WSManager.ObjednatSvoz(
+                return App.WSManager.ObjednatSvoz(
                     null,
                     this.Model.Ulice,
                     int.Parse(this.Model.Cislo), 

@@ -24,7 +24,7 @@ namespace ZenteLix.ViewModel
             AgreeCmd = new Command((nothing) => {
                 // Consent is stored in the settings before the main page is requested, so it is
                 // already saved when that handler runs.
-                Settings.SouhlasSeSmlouvouEULA = true;
+                Helpers.Settings.SouhlasSeSmlouvouEULA = true;
                 ShowMainPage.Invoke(this, new EventArgs());
             });
 

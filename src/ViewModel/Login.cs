@@ -23,7 +23,7 @@ namespace ZenteLix.ViewModel
         {
             Model = new Model.Login()
             {
-                Icp = Settings.PrihlasovaciUdaje_ICP
+                Icp = Helpers.Settings.PrihlasovaciUdaje_ICP
             };
             
             LoginCmd = new Command((nothing) => LoadAsync());
@@ -199,11 +199,11 @@ namespace ZenteLix.ViewModel
                 {
                     try
                     {
-                        await Task.Run(() => Helpers.App.WSManager.Login(intIcp, Model.Pin));
+                        await Task.Run(() => App.WSManager.Login(intIcp, Model.Pin));
 
-                        if (Settings.PrihlasovaciUdaje_PamatovatICP)
+                        if (Helpers.Settings.PrihlasovaciUdaje_PamatovatICP)
                         {
-                            Settings.PrihlasovaciUdaje_ICP = Model.Icp;
+                            Helpers.Settings.PrihlasovaciUdaje_ICP = Model.Icp;
                         }
 
                         if (ZenteLix.Helpers.Settings.SouhlasSeSmlouvouEULA) {
@@ -242,7 +242,7 @@ namespace ZenteLix.ViewModel
 
         private void ChangeLanguage(CultureInfo culture)
         {
-            Helpers.App.LocalizationMan.SetLanguage(culture);
+            App.LocalizationMan.SetLanguage(culture);
             
             OnPropertyChanged(null);
         }

@@ -154,6 +154,10 @@ namespace ZenteLix.ViewModel
             {
                 SearchOrdersAsync();
             }
+            else
+            {
+                SearchResultsAsync();
+            }
         }
 
 

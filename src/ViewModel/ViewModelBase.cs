@@ -15,7 +15,7 @@ namespace ZenteLix.ViewModel {
 
     public event RaiseYesNoDialogResultEventHandler RaiseYesNoDialogResult;
 
-    public void ShowDialog (string title, string description)
+    public void ShowDialog (string title, string description = null)
     {
       this.RaiseDialog (this, new RaiseDialogEventArgs (title, description));
     }

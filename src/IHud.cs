@@ -1,0 +1,12 @@
+namespace ZenteLix
+{
+    /// <summary>
+    /// The platform's loading indicator.
+    /// </summary>
+    public interface IHud
+    {
+        void Show(string message);
+
+        void Hide();
+    }
+}
