@@ -82,11 +82,24 @@ namespace ZenteLix.Tests
         }
 
         /// <summary>
-        /// Taps a row of the page's list.
+        /// The rows of the page's list, as the list shows them: the visible texts of each row.
         /// </summary>
-        public static void TapRow(Page page, object item)
+        public static string[] Rows(Page page)
         {
-            All<Controls.ExtendedListView>(page).Single().ItemClickCommand.Execute(item);
+            var list = All<Controls.ExtendedListView>(page).Single();
+            return Enumerable.Range(0, list.TemplatedItems.Count)
+                .Select(i => string.Join(" | ", Texts(list.TemplatedItems[i]))).ToArray();
+        }
+
+        /// <summary>
+        /// Taps the row of the page's list whose texts contain the text.
+        /// </summary>
+        public static void TapRow(Page page, string text)
+        {
+            var list = All<Controls.ExtendedListView>(page).Single();
+            int index = Array.FindIndex(Rows(page), row => row.Contains(text));
+            Assert.True(index >= 0, "no row shows " + text);
+            list.NotifyRowTapped(index, list.TemplatedItems[index]);
             Until();
         }
 
