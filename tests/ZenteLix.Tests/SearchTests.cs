@@ -27,6 +27,12 @@ namespace ZenteLix.Tests
             Assert.Equal(5, rows.Length);
             Assert.All(rows, row => Assert.Contains("Jan Novák, 800101/1238", row));
             Assert.Contains(rows, row => row.StartsWith(DateTime.Today.AddDays(-10).ToString("d.M.yyyy")) && row.Contains("Zvalidováno"));
+
+            var list = Start.All<ListView>(orders).Single();
+            var callButtons = Enumerable.Range(0, rows.Length).SelectMany(i => Start.All<Button>(list.TemplatedItems[i])).Where(b => b.IsVisible).ToArray();
+            Assert.Equal(3, callButtons.Length);
+            Start.Tap(callButtons[0]);
+            Assert.Equal(new[] { "+420 222 333 444" }, Phone.Phone.Dialer.Dialled);
         }
 
         [Fact]
@@ -42,7 +48,9 @@ namespace ZenteLix.Tests
             var rows = Start.Rows(results);
             Assert.Equal(2, rows.Length);
             Assert.All(rows, row => Assert.Contains("Petr Novák, 750512/3461", row));
-            Assert.Contains(rows, row => row.EndsWith("PDF"));
+            Start.TapRow(results, "PDF");
+            Assert.Equal("Výsledek s uvedeným identifikátorem neexistuje", Start.LastAlert.Title);
+            Assert.Empty(Phone.Phone.ExternalApps.OpenedFiles);
         }
 
         [Fact]

@@ -110,7 +110,9 @@ namespace ZenteLix.Tests
         /// <summary>
         /// The texts of the page's visible labels.
         /// </summary>
-        public static string[] Texts(Element root) => All<Label>(root).Where(l => l.IsVisible).Select(l => l.Text).ToArray();
+        public static string[] Texts(Element root) => All<Label>(root).Where(Shown).Select(l => l.Text).ToArray();
+
+        static bool Shown(Element element) => element == null || (!(element is VisualElement visual) || visual.IsVisible) && Shown(element.Parent);
 
         public static T[] All<T>(Element root) where T : Element
         {
