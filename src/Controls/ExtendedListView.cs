@@ -11,7 +11,7 @@ namespace ZenteLix.Controls
         public static readonly BindableProperty ItemClickCommandProperty =
             BindableProperty.Create(nameof(ItemClickCommand), typeof(ICommand), typeof(ExtendedListView));
 
-        public ExtendedListView() : base(ListViewCachingStrategy.RecycleElement)
+        public ExtendedListView()
         {
             ItemTapped += (sender, e) =>
             {

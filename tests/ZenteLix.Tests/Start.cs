@@ -52,7 +52,7 @@ namespace ZenteLix.Tests
             var entries = All<Entry>(login);
             entries[0].Text = icp;
             entries[1].Text = pin;
-            Tap(Button(login, "Přihlásit"));
+            Tap(All<Button>(login)[0]);
         }
 
         /// <summary>
@@ -92,12 +92,16 @@ namespace ZenteLix.Tests
         }
 
         /// <summary>
-        /// Taps the row of the page's list whose texts contain the text.
+        /// Taps the row of the page's list that shows the text, or else the first whose texts
+        /// contain it.
         /// </summary>
         public static void TapRow(Page page, string text)
         {
             var list = All<Controls.ExtendedListView>(page).Single();
-            int index = Array.FindIndex(Rows(page), row => row.Contains(text));
+            var rows = Rows(page);
+            int index = Array.IndexOf(rows, text);
+            if (index < 0)
+                index = Array.FindIndex(rows, row => row.Contains(text));
             Assert.True(index >= 0, "no row shows " + text);
             list.NotifyRowTapped(index, list.TemplatedItems[index]);
             Until();
