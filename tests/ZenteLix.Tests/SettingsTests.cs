@@ -29,7 +29,7 @@ namespace ZenteLix.Tests
             Start.Tap(Start.Button(search, "Hledat žádanky"));
             Assert.Equal(6, Start.Rows(Phone.Phone.Top).Length);
 
-            var login = Start.App(fresh: false);
+            Start.App(fresh: false);
             Assert.Equal("12", Helpers.Settings.ZobrazovatZadankyZaPoslednichMesicu);
         }
 
