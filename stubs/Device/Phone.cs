@@ -42,12 +42,13 @@ namespace ZenteLix.Phone
         /// </summary>
         public static void SetUp()
         {
-            Device.PlatformServices = new PlatformServices();
+            var platform = new PlatformServices();
+            Device.PlatformServices = platform;
             Service = new LaboratoryService();
             Hud = new Hud();
             Dialer = new Dialer();
             ExternalApps = new ExternalApps();
-            DependencyService.RegisterSingleton<ISystemResourcesProvider>(new PlatformServices());
+            DependencyService.RegisterSingleton<ISystemResourcesProvider>(platform);
             DependencyService.RegisterSingleton<IZenteLixWS>(Service);
             DependencyService.RegisterSingleton<IHud>(Hud);
             DependencyService.RegisterSingleton<IDialer>(Dialer);
