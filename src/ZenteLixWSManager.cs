@@ -187,10 +187,7 @@ namespace ZenteLix
                     case 320: //Neznámý formát výsledku.
                         throw new OrderDetailException(OrderDetailException.ExceptionType.NeznamyFormatVysledku, errorMessage, null);
                     default:
-                        // This SearchException does not match the OrderDetailException catch. It
-                        // reaches the general catch and leaves the method as OrderDetailException
-                        // NespecifikovanaChyba, with the SearchException as InnerException.
-                        throw new SearchException(SearchException.ExceptionType.NespecifikovanaChyba, errorMessage, null);
+                        throw new OrderDetailException(OrderDetailException.ExceptionType.NespecifikovanaChyba, errorMessage, null);
                 }
             }
             catch (OrderDetailException ex) { throw ex; }

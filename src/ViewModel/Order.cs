@@ -93,14 +93,17 @@ namespace ZenteLix.ViewModel
                                 break;
                             case Consts.ExternalAppsResults.NoSuitableExternalApp:
                                 // The handler is attached before the dialog is shown so that the
-                                // user's answer is not missed.
-                                RaiseYesNoDialogResult += (object sender, RaiseYesNoDialogResultEventArgs e) =>
+                                // user's answer is not missed, and detaches itself on that answer.
+                                RaiseYesNoDialogResultEventHandler handler = null;
+                                handler = (object sender, RaiseYesNoDialogResultEventArgs e) =>
                                 {
+                                    RaiseYesNoDialogResult -= handler;
                                     if (e.Result)
                                     {
                                         extApp.OpenStore("com.adobe.reader");
                                     }
                                 };
+                                RaiseYesNoDialogResult += handler;
 
                                 ShowYesNoDialog(resx_PDFNelzeZobrazit, resx_NeniNainstalovanaZadnaAplikace, resx_Nainstalovat, resx_Storno);
                                 

@@ -92,14 +92,18 @@ namespace ZenteLix.ViewModel
                                 break;
                             case Consts.ExternalAppsResults.NoSuitableExternalApp:
                                 // Subscribed before the dialog opens so that the answer reaches
-                                // this handler; only a Yes answer opens the store page.
-                                RaiseYesNoDialogResult += (object sender, RaiseYesNoDialogResultEventArgs e) =>
+                                // this handler, which takes that one answer and unsubscribes;
+                                // only a Yes answer opens the store page.
+                                RaiseYesNoDialogResultEventHandler handler = null;
+                                handler = (object sender, RaiseYesNoDialogResultEventArgs e) =>
                                 {
+                                    RaiseYesNoDialogResult -= handler;
                                     if (e.Result)
                                     {
                                         extApp.OpenStore("com.adobe.reader");
                                     }
                                 };
+                                RaiseYesNoDialogResult += handler;
 
                                 ShowYesNoDialog(resx_PDFNelzeZobrazit, resx_NeniNainstalovanaZadnaAplikace, resx_Nainstalovat, resx_Storno);
 

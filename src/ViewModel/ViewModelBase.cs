@@ -17,7 +17,7 @@ namespace ZenteLix.ViewModel {
 
     public void ShowDialog (string title, string description = null)
     {
-      this.RaiseDialog (this, new RaiseDialogEventArgs (title, description));
+      this.RaiseDialog?.Invoke (this, new RaiseDialogEventArgs (title, description));
     }
 
     public void ShowYesNoDialog (
@@ -27,7 +27,7 @@ namespace ZenteLix.ViewModel {
       string noButtonTitle
     )
     {
-      this.RaiseYesNoDialog (
+      this.RaiseYesNoDialog?.Invoke (
         this,
         new RaiseYesNoDialogEventArgs (title, description, yesButtonTitle, noButtonTitle)
       );

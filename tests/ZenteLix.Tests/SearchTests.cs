@@ -54,6 +54,18 @@ namespace ZenteLix.Tests
         }
 
         [Fact]
+        public void EachAnswerOnAMissingPdfViewerIsTakenOnce()
+        {
+            var results = Search("8001011238", "Hledat výsledky");
+            Phone.Phone.ExternalApps.ViewerInstalled = false;
+            Phone.Phone.Answers.Enqueue(false);
+            Start.TapRow(results, "PDF");
+            Start.TapRow(results, "PDF");
+
+            Assert.Equal(new[] { Consts.ADOBE_PDF_READER_ID }, Phone.Phone.ExternalApps.StorePages);
+        }
+
+        [Fact]
         public void SurnameOfOrdersSearchGoesOnWithOrdersOfTheChosenPatient()
         {
             var pacients = Search("Novák", "Hledat žádanky");
