@@ -68,7 +68,7 @@ namespace ZenteLix.ViewModel
 
                 // Format 20 is the only value this code maps to PDF; every other format is shown
                 // as DASTA.
-                if (vysledek.Format == 20)
+                if (vysledek.Format == VysledekRozsireny.FORMAT_VYSLEDKU_PDF)
                 {
                     typ = Consts.LaboratoryResultTypes.PDF;
                 }
@@ -100,7 +100,7 @@ namespace ZenteLix.ViewModel
                                     RaiseYesNoDialogResult -= handler;
                                     if (e.Result)
                                     {
-                                        extApp.OpenStore("com.adobe.reader");
+                                        extApp.OpenStore(Consts.ADOBE_PDF_READER_ID);
                                     }
                                 };
                                 RaiseYesNoDialogResult += handler;

@@ -66,7 +66,7 @@ namespace ZenteLix.ViewModel
                 Consts.LaboratoryResultTypes typ   = Consts.LaboratoryResultTypes.DASTA; // Výchozí typ je DASTA
 
                 // Only format 20 is treated as PDF here; anything else is handed over as DASTA.
-                if (vysledek.Format == 20)
+                if (vysledek.Format == VysledekRozsireny.FORMAT_VYSLEDKU_PDF)
                 {
                     typ = Consts.LaboratoryResultTypes.PDF;
                 }
@@ -100,7 +100,7 @@ namespace ZenteLix.ViewModel
                                     RaiseYesNoDialogResult -= handler;
                                     if (e.Result)
                                     {
-                                        extApp.OpenStore("com.adobe.reader");
+                                        extApp.OpenStore(Consts.ADOBE_PDF_READER_ID);
                                     }
                                 };
                                 RaiseYesNoDialogResult += handler;
