@@ -26,7 +26,7 @@ namespace ZenteLix.ViewModel
                 Icp = Helpers.Settings.PrihlasovaciUdaje_ICP
             };
             
-            LoginCmd = new Command((nothing) => LoadAsync());
+            LoginCmd = new Command((nothing) => LoginAsync());
 
             SetCSLangCmd = new Command((nothing) => ChangeLanguage(new System.Globalization.CultureInfo("cs-CZ")));
             SetENLangCmd = new Command((nothing) => ChangeLanguage(new System.Globalization.CultureInfo("en-US")));
@@ -175,7 +175,7 @@ namespace ZenteLix.ViewModel
 
         #endregion
         
-        private async void LoadAsync()
+        private async void LoginAsync()
         {
             ShowLoadingProgress(resx_ProbihaPrihlaseni);
 

@@ -80,9 +80,9 @@ namespace ZenteLix.ViewModel
                 // Raised only after a successful load; every failure goes to a dialog instead.
                 ShowOrderDetail(this, new OrderDetailEventArgs(zadankaSVysledky));
             }
-            catch (OrderDetailException EX)
+            catch (OrderDetailException ex)
             {
-                switch (EX.Typ)
+                switch (ex.Typ)
                 {
                     case OrderDetailException.ExceptionType.Neautentizovano:
                         {
@@ -108,7 +108,7 @@ namespace ZenteLix.ViewModel
                         }
 					case OrderDetailException.ExceptionType.NespecifikovanaChyba:
                         {
-                            ShowDialog(resx_PriNacitaniDetailuZadankyDosloKChybe, String.Format(resx_DetailChyby, EX.Message));
+                            ShowDialog(resx_PriNacitaniDetailuZadankyDosloKChybe, String.Format(resx_DetailChyby, ex.Message));
                             break;
                         }
                 }
